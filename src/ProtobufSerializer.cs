@@ -200,4 +200,45 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		// Adding a type means adding a new index and raising the capacity to the new count.
 		knownTypes.Add(typeof(Proto.ZZMJOption), 159);
 	}
+
+	/// <summary>
+	/// Gives the type's index in this model, or -1 where the table has none, so that the base model
+	/// refuses a type it does not know.
+	/// </summary>
+	protected override int GetKeyImpl(Type key) {
+		int index;
+		return knownTypes.TryGetValue(key, out index) ? index : -1;
+	}
+
+	/// <summary>
+	/// Writes an enumeration as field 1 holding its number, since the base model writes no header
+	/// for an enum key. The messages declare no fields, so a message writes nothing.
+	/// </summary>
+	protected override void Serialize(int key, object value, ProtoWriter dest) {
+		if (value.GetType().IsEnum) {
+			ProtoWriter.WriteFieldHeader(Serializer.ListItemTag, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(Convert.ToInt32(value), dest);
+		}
+	}
+
+	/// <summary>
+	/// Reads the type that has this key: an enumeration from its number, whose field header the base
+	/// model has already read, or a message whose fields, none of them declared, are skipped until
+	/// none is left. A message read into an instance returns that instance.
+	/// </summary>
+	protected override object Deserialize(int key, object value, ProtoReader source) {
+		Type type = null;
+		foreach (KeyValuePair<Type, int> entry in knownTypes) {
+			if (entry.Value == key) {
+				type = entry.Key;
+			}
+		}
+		if (type.IsEnum) {
+			return Enum.ToObject(type, source.ReadInt32());
+		}
+		while (source.ReadFieldHeader() > 0) {
+			source.SkipField();
+		}
+		return value ?? Activator.CreateInstance(type);
+	}
 }
