@@ -231,6 +231,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		foreach (KeyValuePair<Type, int> entry in knownTypes) {
 			if (entry.Value == key) {
 				type = entry.Key;
+				break;
 			}
 		}
 		if (type.IsEnum) {
