@@ -133,8 +133,6 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		knownTypes.Add(typeof(Proto.LHQGame.LHQResult), 97);
 		knownTypes.Add(typeof(Proto.LHQGame.LHQResultPlayer), 98);
 		knownTypes.Add(typeof(Proto.LHQGame.LHQWord), 99);
-		// The same pattern shows the numbering. PHZGame at 107 is followed by its ten nested types
-		// at 108 to 117, so PHZHuxi comes eleven slots later at 119.
 		knownTypes.Add(typeof(Proto.LHQGame.LHQWord.ePaoType), 100);
 		knownTypes.Add(typeof(Proto.LHQGame.LHQWord.lhqWordType), 101);
 		knownTypes.Add(typeof(Proto.LHQHuxi), 102);
@@ -142,6 +140,8 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		knownTypes.Add(typeof(Proto.MJScore), 104);
 		knownTypes.Add(typeof(Proto.onlineState), 105);
 		knownTypes.Add(typeof(Proto.opCode), 106);
+		// The same pattern shows the numbering. PHZGame at 107 is followed by its eleven nested
+		// types at 108 to 118, so PHZHuxi comes twelve slots later at 119.
 		knownTypes.Add(typeof(Proto.PHZGame), 107);
 		knownTypes.Add(typeof(Proto.PHZGame.ePHZHuType), 108);
 		knownTypes.Add(typeof(Proto.PHZGame.PHZBadCards), 109);
@@ -177,7 +177,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		knownTypes.Add(typeof(Proto.WHZGame.WHZResultPlayer), 139);
 		knownTypes.Add(typeof(Proto.WHZGame.WHZWord), 140);
 		// WHZWord carries three nested enumerations, at 141 to 143. That is why WHZHuxi lands at
-		// 144 and not 142.
+		// 144 and not 141.
 		knownTypes.Add(typeof(Proto.WHZGame.WHZWord.ePiaoTypeNW), 141);
 		knownTypes.Add(typeof(Proto.WHZGame.WHZWord.ePiaoTypePS), 142);
 		knownTypes.Add(typeof(Proto.WHZGame.WHZWord.whzWordType), 143);
