@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
+public sealed partial class ProtobufSerializer : TypeModel {
 
 	/// <summary>
 	/// Maps each message, nested record and enum type to its fixed index in this model; the indices
